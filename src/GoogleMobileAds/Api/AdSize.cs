@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Ad dimensions used when a banner is created; empty here.
+    /// </summary>
+    public struct AdSize
+    {
+    }
+}
