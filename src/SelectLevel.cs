@@ -34,8 +34,8 @@ public class SelectLevel : MonoBehaviour {
 	}
 
     /// <summary>
-    /// Wraps from 0 to the last index. With a single model both indices match, and the later
-    /// deactivate hides it.
+    /// Wraps from 0 to the last index. The previous model is hidden before the new one is shown, so
+    /// a single model stays shown.
     /// </summary>
     public void SwitchLeft()
     {
@@ -49,14 +49,13 @@ public class SelectLevel : MonoBehaviour {
             levelIndex--;
         }
 
-        levels[levelIndex].SetActive(true);
         levels[prevLevelIndex].SetActive(false);
+        levels[levelIndex].SetActive(true);
     }
 
     public void SwitchRight()
     {
         prevLevelIndex = levelIndex;
-        // Duplicated by the final deactivate, so the order of the first two calls has no effect.
         levels[levelIndex].SetActive(false);
         if(levelIndex == maxLevelIndex)
         {
@@ -68,7 +67,6 @@ public class SelectLevel : MonoBehaviour {
         }
 
         levels[levelIndex].SetActive(true);
-        levels[prevLevelIndex].SetActive(false);
     }
 
     public void ShowLevelSelect()
