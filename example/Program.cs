@@ -67,13 +67,12 @@ public static class Scene
         main.webCam = Add<WebCamHandler>("Camera");
         main.webCam.gameObject.AddComponent<UITexture>();
 
-        foreach (GameObject go in objects.Where(o => o.activeSelf).ToList())
+        foreach (string message in new[] { "Awake", "Start" })
         {
-            go.SendMessage("Awake");
-        }
-        foreach (GameObject go in objects.Where(o => o.activeSelf).ToList())
-        {
-            go.SendMessage("Start");
+            foreach (GameObject go in objects.Where(o => o.activeSelf))
+            {
+                go.SendMessage(message);
+            }
         }
     }
 
@@ -95,7 +94,6 @@ public static class Scene
             + " | camera " + (main.webCam.gameObject.activeSelf ? "shown" : "hidden")
             + (((WebCamTexture)picture.mainTexture).isPlaying ? ", playing" : ", stopped");
     }
-
 }
 
 public static class Program
@@ -109,19 +107,17 @@ public static class Program
         {
             // A button calls a public method with no parameters on SelectLevel or Main, as NGUI's does.
             string name = line.Trim();
-            MonoBehaviour target = new MonoBehaviour[] { SelectLevel.Instance, global::Main.Instance }
-                .FirstOrDefault(script => Button(script, name) != null);
-            if (target == null)
+            var button = new MonoBehaviour[] { SelectLevel.Instance, global::Main.Instance }
+                .Select(script => (script, method: script.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null)))
+                .FirstOrDefault(b => b.method != null);
+            if (button.method == null)
             {
                 Console.WriteLine("No button calls " + name);
                 continue;
             }
             Console.WriteLine("> " + name);
-            Button(target, name).Invoke(target, null);
+            button.method.Invoke(button.script, null);
             Console.WriteLine(Scene.Describe());
         }
     }
-
-    static MethodInfo Button(MonoBehaviour script, string name) =>
-        script.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
 }
