@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -26,15 +27,20 @@ public class WebCamHandler : MonoBehaviour {
         Instance = this;
     }
 
-    void Start()
+    /// <summary>
+    /// Waits for the answer to the permission prompt; without permission or a camera, wct stays null.
+    /// </summary>
+    IEnumerator Start()
     {
-        // Authorization is checked right after the request, so a prompt answered later leaves wct
-        // null and Play/Stop would throw.
-        Application.RequestUserAuthorization(UserAuthorization.WebCam | UserAuthorization.Microphone);
+        yield return Application.RequestUserAuthorization(UserAuthorization.WebCam | UserAuthorization.Microphone);
         if (Application.HasUserAuthorization(UserAuthorization.WebCam | UserAuthorization.Microphone))
         {
             devices = WebCamTexture.devices;
-            // Throws when the device reports no cameras.
+            if (devices.Length == 0)
+            {
+                resultString = "no camera!";
+                yield break;
+            }
             deviceName = devices[0].name;
 
             wct = new
@@ -50,11 +56,11 @@ public class WebCamHandler : MonoBehaviour {
     }
 
     /// <summary>
-    /// Guarded so a repeated call does not restart a playing texture.
+    /// Guarded so a repeated call does not restart a playing texture, and does nothing without wct.
     /// </summary>
     public void PlayWebCam()
     {
-        if (wct.isPlaying == false)
+        if (wct != null && wct.isPlaying == false)
         {
             wct.Play();
         }
@@ -62,7 +68,7 @@ public class WebCamHandler : MonoBehaviour {
 
     public void StopWebCam()
     {
-        if (wct.isPlaying == true)
+        if (wct != null && wct.isPlaying == true)
         {
             wct.Stop();
         }

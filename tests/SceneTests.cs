@@ -151,6 +151,22 @@ public class SceneTests
         main.Shoot();
         Assert.Contains("setFlashMode(torch)", Printed(main.ToggleWebcam));
         Assert.Contains("setFlashMode(off)", Printed(main.ToggleWebcam));
+
+        // A phone with no camera still starts, and the button still hides and shows the empty picture.
+        WebCamDevice[] cameras = WebCamTexture.devices;
+        WebCamTexture.devices = new WebCamDevice[0];
+        try
+        {
+            Scene.Load();
+            Main.Instance.ToggleWebcam();
+            Assert.False(Main.Instance.webCam.gameObject.activeSelf);
+            Main.Instance.ToggleWebcam();
+            Assert.True(Main.Instance.webCam.gameObject.activeSelf);
+        }
+        finally
+        {
+            WebCamTexture.devices = cameras;
+        }
     }
 
     [Fact]

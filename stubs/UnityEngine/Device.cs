@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's runtime and the phone: time, randomness, the log (standard output),
-// permissions (granted as a user who taps Allow) and the camera (one device; a texture that plays or stops).
+// permissions (a prompt that the user answers with Allow while a coroutine waits on it) and the camera
+// (one device, unless a test sets none; a texture that plays or stops).
 namespace UnityEngine
 {
     public static class Random
@@ -32,13 +33,31 @@ namespace UnityEngine
         Microphone = 2
     }
 
+    public class AsyncOperation
+    {
+        readonly System.Action answer;
+
+        internal AsyncOperation(System.Action answer)
+        {
+            this.answer = answer;
+        }
+
+        /// <summary>
+        /// The engine's wait on the operation: the user answers the prompt meanwhile.
+        /// </summary>
+        internal void Wait() => answer();
+    }
+
     public static class Application
     {
         static UserAuthorization granted;
 
-        public static void RequestUserAuthorization(UserAuthorization mode)
+        /// <summary>
+        /// Shows the prompt; it is answered only while a coroutine waits on the operation.
+        /// </summary>
+        public static AsyncOperation RequestUserAuthorization(UserAuthorization mode)
         {
-            granted |= mode;
+            return new AsyncOperation(() => granted |= mode);
         }
 
         public static bool HasUserAuthorization(UserAuthorization mode) => (granted & mode) == mode;
@@ -51,7 +70,7 @@ namespace UnityEngine
 
     public class WebCamTexture : Texture
     {
-        public static WebCamDevice[] devices => new[] { new WebCamDevice { name = "Back camera" } };
+        public static WebCamDevice[] devices = { new WebCamDevice { name = "Back camera" } };
 
         public bool isPlaying { get; private set; }
 

@@ -65,15 +65,23 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Calls the named method, public or not, on each component that has it.
+        /// Calls the named method, public or not, on each component that has it. A coroutine, such as an
+        /// IEnumerator Start, runs to its end at once, each AsyncOperation it waits on done meanwhile.
         /// </summary>
         public void SendMessage(string methodName)
         {
             foreach (Component component in components)
             {
-                component.GetType()
+                object result = component.GetType()
                     .GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null)
                     ?.Invoke(component, null);
+                if (result is System.Collections.IEnumerator routine)
+                {
+                    while (routine.MoveNext())
+                    {
+                        (routine.Current as AsyncOperation)?.Wait();
+                    }
+                }
             }
         }
     }
