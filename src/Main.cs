@@ -237,9 +237,9 @@ using System;
     /// </summary>
     void ResetColorButtons(int index)
     {
-        foreach(UI2DSprite go in colorButtons)
+        foreach(UI2DSprite button in colorButtons)
         {
-            go.color = Color.gray;
+            button.color = Color.gray;
         }            
         colorButtons[index].color = Color.white;
     }

@@ -15,7 +15,7 @@ public class Weapon : MonoBehaviour {
     public GameObject greenEffect;
     public GameObject redEffect;
 
-    Main gs;
+    Main main;
 
     public UI2DSprite laserSprite;
 
@@ -23,7 +23,7 @@ public class Weapon : MonoBehaviour {
     void Awake()
     {
         // Main must have run Awake first or this stays null.
-        gs = Main.Instance;
+        main = Main.Instance;
     }
 
     void Start()
